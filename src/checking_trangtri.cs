@@ -35,4 +35,9 @@ public class checking_trangtri : MonoBehaviour {
 			gm_old=this.gameObject;
 		}
 	}
+
+	// ob is the target the piece is dropped on.
+	void OnTriggerEnter2D (Collider2D other) {
+		ob = other.gameObject;
+	}
 }
