@@ -189,7 +189,6 @@ public static class Scenes {
 			GameObject mask = Button (name, left, down, ban);
 			mask.tag = "Mask";
 			mask.transform.localScale = new Vector3 (width, 4, 1);
-			mask.GetComponent<SpriteRenderer> ().color.a = 0;
 		}
 		foreach (Behaviour script in new Behaviour[] { xe.AddComponent<divao> (), xe.AddComponent<controll_nhanvat> (), xe.AddComponent<cogiao> (), xe.AddComponent<car> (), xe.AddComponent<show_hang> () })
 			script.enabled = false;
