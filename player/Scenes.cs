@@ -27,7 +27,7 @@ public static class Scenes {
 		foreach (string name in new[] { "rate", "like" }) {
 			GameObject button = Button (name, name == "rate" ? -10 : 0, -14);
 			button.AddComponent<rate> ();
-			button.gameObject.AddComponent<hieuung_button> ();
+			button.AddComponent<hieuung_button> ();
 		}
 		Button ("more", 10, -14).AddComponent<more> ();
 		GameObject nutnhac = Button ("nutnhac", 0, 0);
