@@ -3,13 +3,14 @@ using UnityEngine;
 public class cogiao : MonoBehaviour {
 
 	/// <summary>
-	/// Speed is static, so setting it to 0 stops every cogiao.
+	/// Speed is static, so setting it to 0 stops every cogiao; each car's Start sets it back to 11.
 	/// </summary>
 	public static float Speed=11f;
 
 	public bool kt_dichuyen;
 	void Start () {
 		kt_dichuyen = true;
+		Speed=11f;
 	}
 
 	void Update () {
