@@ -155,7 +155,9 @@ public class Jobs : Play {
 		Player.Click ("back1");
 		Assert.Equal ("chonxe", Application.loadedLevelName);
 		Assert.Null (GameObject.Find ("xe"));
-		Assert.Equal (11, cogiao.Speed);
+		DriveToTheDecoration ();
+		Player.Wait (4);
+		Assert.InRange (Car.position.x, 0, 0.5f);
 	}
 
 	[Fact]

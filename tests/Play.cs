@@ -57,16 +57,21 @@ public abstract class Play {
 		Player.Click ("tay1");
 	}
 
-	// From the menu through a car scene (its steps taken as done) and trangtri to the end of the show.
-	protected static void PlayToShowEnd () {
-		Player.Load ("play");
-		Player.Click ("play");
+	// From chonxe through the yellow car's scene, its steps taken as done, until trangtri has loaded.
+	protected static void DriveToTheDecoration () {
 		Player.Click ("xevang");
 		Player.Wait (3.5f);
 		Car.GetComponent<controll_nhanvat> ().intButton = 6;
 		Player.Wait (0.1f);
 		Player.Click ("button6");
 		Player.Wait (10);
+	}
+
+	// From the menu through a car scene and trangtri to the end of the show.
+	protected static void PlayToShowEnd () {
+		Player.Load ("play");
+		Player.Click ("play");
+		DriveToTheDecoration ();
 		Player.Click ("next1");
 		Player.Wait (11);
 		Player.Click ("show");

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's player loop and its static classes (Unity doesn't run here): it keeps the
-// scene's objects and runs their frames: Start, Update, mouse messages, timers, trigger overlaps, level loads.
+// scene's objects and runs their frames as Unity does: Start, mouse messages, Update, timers, triggers, level loads.
 // The player and the tests drive it; it prints what a device would do (URLs, vibration, level loads).
 using System;
 using System.Collections;
@@ -47,8 +47,6 @@ namespace UnityEngine {
 					b.started = true;
 					Send (b, "Start");
 				}
-			foreach (MonoBehaviour b in Scripts ())
-				if (b.started && b.enabled && b.gameObject.activeInHierarchy) Send (b, "Update");
 			if (pressed != last) {
 				if (down != null) SendAll (down, "OnMouseUp");
 				down = null;
@@ -59,6 +57,8 @@ namespace UnityEngine {
 					SendAll (down, "OnMouseDown");
 				}
 			} else if (down != null) SendAll (down, "OnMouseDrag");
+			foreach (MonoBehaviour b in Scripts ())
+				if (b.started && b.enabled && b.gameObject.activeInHierarchy) Send (b, "Update");
 			foreach (Timer t in timers.ToArray ())
 				if (t.at <= Time.time) {
 					timers.Remove (t);
