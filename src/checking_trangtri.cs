@@ -12,9 +12,10 @@ public class checking_trangtri : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Shows only the child of ob named like this object and hides the others.
+	/// Shows only the child of ob named like this object and hides the others; with no ob it only goes back.
 	/// </summary>
 	void OnMouseUp () {
+		if(ob!=null)
 		foreach(Transform child in ob.transform){
 			if(child.gameObject.name.Equals(this.gameObject.name.ToString())){
 				child.gameObject.SetActive(true);

@@ -226,6 +226,9 @@ public class Jobs : Play {
 		Assert.False (dau.FindChild ("kinh").gameObject.activeSelf);
 		Assert.Same (dau.FindChild ("non").gameObject, controll_main.cutrongxoay);
 		Assert.Equal (-20, Get ("non").transform.position.x);
+		Player.Drag ("kinh", 10, -10);
+		Assert.Equal (-14, Get ("kinh").transform.position.x);
+		Assert.DoesNotContain ("Exception", printed.ToString ());
 	}
 
 	[Fact]
