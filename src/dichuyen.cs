@@ -19,8 +19,8 @@ public class dichuyen : MonoBehaviour {
 				transform.Translate(Vector2.left * Time.deltaTime * Speed);
 				}
 		}
-		// Hides itself only at local x exactly -34.
-		if(transform.localPosition.x == -34)
+		// Hides itself once local x reaches -34.
+		if(transform.localPosition.x <= -34)
 		{
 			transform.gameObject.SetActive(false);
 		}

@@ -398,6 +398,10 @@ public class Jobs : Play {
 		Player.Wait (1);
 		Assert.Equal (-34, Get ("may").transform.localPosition.x);
 		Assert.False (Get ("may").activeSelf);
+		Player.Load ("play");
+		Get ("may").GetComponent<dichuyen> ().Speed = 3;
+		Player.Wait (1.5f);
+		Assert.False (Get ("may").activeSelf);
 		Player.Load ("xevang");
 		Player.Wait (0.1f);
 		Renderer smoke = Get ("khoi").GetComponent<Renderer> ();
