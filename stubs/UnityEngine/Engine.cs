@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's player loop and its static classes (Unity doesn't run here): it keeps the
-// scene's objects and runs their frames as Unity does: Start, mouse messages, Update, timers, triggers, level loads.
-// The player and the tests drive it; it prints what a device would do (URLs, vibration, level loads).
+// scene's objects and runs their frames: Start, mouse messages, then Update (the order Unity keeps), timers,
+// triggers, level loads. The player and the tests drive it; it prints what a device would do (URLs, vibration,
+// level loads).
 using System;
 using System.Collections;
 using System.Collections.Generic;
