@@ -35,8 +35,8 @@ public class show_hang : MonoBehaviour {
 
 				
 			}
-			// The wheel animators are switched off again every frame after the stop, because lines
-			// 270 and 271 switch them on first.
+			// The wheel animators are switched off again every frame after the stop, because the
+			// first lines of this branch switch them on.
 			if(transform.position.x>=10){
 			
 			transform.FindChild("banhxe_0").GetComponent<Animator>().enabled=false;
