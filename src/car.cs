@@ -23,7 +23,7 @@ public class car : MonoBehaviour {
 				transform.FindChild("chay").GetComponent<AudioSource>().Pause();
 				transform.FindChild("banhxe_0").GetComponent<Animator>().enabled=false;
 				transform.FindChild("banhxe_1").GetComponent<Animator>().enabled=false;
-				GameObject temp=GameObject.Find("Main Camera").transform.FindChild("show").transform.gameObject;
+				GameObject temp=GameObject.Find("Main Camera").transform.FindChild("show").gameObject;
 				temp.transform.GetComponent<BoxCollider2D>().enabled=true;
 				transform.FindChild("sao").gameObject.SetActive(true);
 			}

@@ -17,7 +17,7 @@ public class checking_trangtri : MonoBehaviour {
 	void OnMouseUp () {
 		if(ob!=null)
 		foreach(Transform child in ob.transform){
-			if(child.gameObject.name.Equals(this.gameObject.name.ToString())){
+			if(child.gameObject.name.Equals(this.gameObject.name)){
 				child.gameObject.SetActive(true);
 				controll_main.cutrongxoay=child.gameObject;
 			}

@@ -22,7 +22,7 @@ public class dichuyen : MonoBehaviour {
 		// Hides itself once local x reaches -34.
 		if(transform.localPosition.x <= -34)
 		{
-			transform.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 		}
 	}
 }

@@ -9,7 +9,7 @@ public class divao : MonoBehaviour {
 		transform.FindChild("banhxe_1").GetComponent<Animator>().enabled = true;
 		transform.FindChild("chay").GetComponent<AudioSource>().Play();
 		// Time 0 hides "nuoc" at once.
-		iTween.FadeTo(transform.FindChild("ban").transform.FindChild("nuoc").gameObject, 0.0f, 0.0f);
+		iTween.FadeTo(transform.FindChild("ban").FindChild("nuoc").gameObject, 0.0f, 0.0f);
 	}
 	
 	// Update is called once per frame

@@ -112,8 +112,8 @@ public class load_Scene : MonoBehaviour {
 				
 				// The other car scripts are turned off so input cannot move the car while it
 				// starts.
-				xe.transform.gameObject.GetComponent<divao>().enabled=false;
-				xe.transform.gameObject.GetComponent<controll_nhanvat>().enabled=false;
+				xe.GetComponent<divao>().enabled=false;
+				xe.GetComponent<controll_nhanvat>().enabled=false;
 			xe.transform.FindChild("khoidong").GetComponent<AudioSource>().Play();
 			// The smoke appears 0.5 s after the start-up sound begins.
 			Invoke("xxx",0.5f);
@@ -124,9 +124,9 @@ public class load_Scene : MonoBehaviour {
 		{
 			kt_clcik=true;
 				transform.parent.FindChild("reset").gameObject.SetActive(false);
-				xe.transform.gameObject.GetComponent<divao>().enabled=false;
+				xe.GetComponent<divao>().enabled=false;
 				xe.transform.GetComponent<cogiao>().enabled=false;
-				xe.transform.gameObject.GetComponent<controll_nhanvat>().enabled=false;
+				xe.GetComponent<controll_nhanvat>().enabled=false;
 
 			// The decorations become children of the car so they move with it.
 			trangtri.transform.parent=xe.transform;

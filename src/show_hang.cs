@@ -23,11 +23,11 @@ public class show_hang : MonoBehaviour {
 				transform.FindChild("chay").GetComponent<AudioSource>().Pause();
 				// The buttons must be children of the Main Camera, which was parented to the car
 				// when the show started.
-				GameObject rp= GameObject.Find("Main Camera").transform.FindChild("bt_map").transform.gameObject;
+				GameObject rp= GameObject.Find("Main Camera").transform.FindChild("bt_map").gameObject;
 				iTween.FadeTo(rp.gameObject,1,0);
 				rp.transform.GetComponent<BoxCollider2D>().enabled=true;
 				
-				GameObject rp2= GameObject.Find("Main Camera").transform.FindChild("replay").transform.gameObject;
+				GameObject rp2= GameObject.Find("Main Camera").transform.FindChild("replay").gameObject;
 				iTween.FadeTo(rp2.gameObject,1,0);
 				rp2.transform.GetComponent<BoxCollider2D>().enabled=true;
 				kt_stop=false;
