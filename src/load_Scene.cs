@@ -48,9 +48,9 @@ public class load_Scene : MonoBehaviour {
 			
 			// The scene change comes 4 seconds after the engine sound ends, while the car is
 			// driving.
-			Invoke("cc",4f);}}
+			Invoke("chuyencanh",4f);}}
 	}
-	void cc(){
+	void chuyencanh(){
 		if(name=="button6"){
 			Application.LoadLevel("trangtri");
 			// LoadLevel only takes effect at the end of the frame, so the car marked here still
@@ -116,7 +116,7 @@ public class load_Scene : MonoBehaviour {
 				xe.GetComponent<controll_nhanvat>().enabled=false;
 			xe.transform.FindChild("khoidong").GetComponent<AudioSource>().Play();
 			// The smoke appears 0.5 s after the start-up sound begins.
-			Invoke("xxx",0.5f);
+			Invoke("batkhoi",0.5f);
 			Handheld.Vibrate();
 		}
 		
@@ -131,7 +131,7 @@ public class load_Scene : MonoBehaviour {
 			// The decorations become children of the car so they move with it.
 			trangtri.transform.parent=xe.transform;
 				xe.transform.FindChild("khoidong").GetComponent<AudioSource>().Play();
-				Invoke("xxx",0.5f);
+				Invoke("batkhoi",0.5f);
 				Handheld.Vibrate();
 			}
 		if(name=="replay")
@@ -140,11 +140,11 @@ public class load_Scene : MonoBehaviour {
 			// The camera is detached so it stays still while the car drives away.
 			cam.transform.parent=null;
 			xe.transform.FindChild("khoidong").GetComponent<AudioSource>().Play();
-			Invoke("xxx",0.5f);
+			Invoke("batkhoi",0.5f);
 			Handheld.Vibrate();
 			}
 	}
-	void xxx(){
+	void batkhoi(){
 		xe.transform.FindChild("khoi").gameObject.SetActive(true);
 		}
 }
